@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class bike2scrpt : MonoBehaviour {
+	
+	public float positx;
+
+	void Start () {
+	
+	}
+
+
+	/// <summary>
+	/// Shown only for bikenumber 0; other values leave the active state as it was.
+	/// </summary>
+	void Update () {
+		if(BikeSelection.bikenumber == 1f){
+			gameObject.active = false;
+		}
+		if(BikeSelection.bikenumber == 0f){
+			gameObject.active = true;
+		}
+		if(BikeSelection.bikenumber == -1f){
+			gameObject.active = false;
+		}
+	}
+}
