@@ -10,7 +10,7 @@ public class GameTimer : MonoBehaviour
 {
 	public Road11Movement _Road11Movement;
 	public Car1Script _Car1Script;
-	public bestlap _bestlap;
+	public KilometerScore _bestlap;
 	public float score;
 	public Pause _Pause;
 	public PlayerControl _PlayerControl;

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Targetdisplay : MonoBehaviour {
 	public GameTimer _GameTimer;
-	public bestlap _bestlap;
+	public KilometerScore _bestlap;
 	public Road11Movement _Road11Movement;
 	public Car1Script _Car1Script;
 	public float valy;
