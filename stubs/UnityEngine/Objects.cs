@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: objects and the components that the scripts use.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine {
 
@@ -29,6 +30,10 @@ namespace UnityEngine {
 
 		public T GetComponent<T> () where T : Component {
 			return (T)GetComponent(typeof(T));
+		}
+
+		public T[] GetComponents<T> () where T : Component {
+			return components.OfType<T>().ToArray();
 		}
 
 		public Component AddComponent (Type type) {
