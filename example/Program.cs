@@ -82,12 +82,12 @@ public static class Program {
 
 	public static void RegisterScenes () {
 		PlayerLoop.Register("startup", () => {
-			Add("startbutton", typeof(AudioSource), typeof(StartupScript));
+			var start = Add("startbutton", typeof(AudioSource), typeof(StartupScript));
 			var music = Add("music", typeof(AudioSource));
 			Add("loading", typeof(Text), typeof(loading)).GetComponent<Text>().text = "Loading...";
 			Add("bike", typeof(Startupbike));
 			Wire();
-			((StartupScript)FirstInScene(typeof(StartupScript))).startAudio = music.GetComponent<AudioSource>();
+			start.GetComponent<StartupScript>().startAudio = music.GetComponent<AudioSource>();
 		});
 		PlayerLoop.Register("playermenu", () => {
 			Add("ads", typeof(addscript));

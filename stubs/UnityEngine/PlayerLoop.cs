@@ -51,14 +51,14 @@ namespace UnityEngine {
 
 		public static void Step () {
 			Frame++;
-			var fresh = objects.Where(o => o.active).SelectMany(Scripts).Where(s => !s.started).ToList();
+			var fresh = objects.Where(o => o.active).SelectMany(o => o.GetComponents<MonoBehaviour>()).Where(s => !s.started).ToList();
 			fresh.ForEach(s => Call(s, "Awake"));
 			fresh.ForEach(s => { s.started = true; Call(s, "Start"); });
 			while (events.Count > 0) {
 				events.Dequeue()();
 			}
 			foreach (var o in objects) {
-				foreach (var s in Scripts(o)) {
+				foreach (var s in o.GetComponents<MonoBehaviour>()) {
 					if (o.active && s.started) {
 						Call(s, "Update");
 					}
@@ -98,13 +98,9 @@ namespace UnityEngine {
 		}
 
 		static void Hit (GameObject target, GameObject other) {
-			foreach (var s in Scripts(target).ToList()) {
+			foreach (var s in target.GetComponents<MonoBehaviour>()) {
 				Call(s, "OnCollisionEnter", new Collision { gameObject = other });
 			}
-		}
-
-		static IEnumerable<MonoBehaviour> Scripts (GameObject o) {
-			return o.components.OfType<MonoBehaviour>();
 		}
 
 		static void Call (MonoBehaviour script, string method, params object[] args) {
