@@ -96,9 +96,9 @@ public static class Program {
 			Add("bike1", typeof(Renderer), typeof(menubik1), typeof(bikecolorchange1));
 			Add("bike2", typeof(Renderer), typeof(menubik2), typeof(bikecolrchange2));
 			Add("bike3", typeof(Renderer), typeof(menubik3), typeof(bikecolorchange3));
-			Add("bike1name", typeof(bike1scrpt));
-			Add("bike2name", typeof(bike2scrpt));
-			Add("bike3name", typeof(bike3script));
+			Add("bike1name", typeof(Renderer), typeof(bike1scrpt));
+			Add("bike2name", typeof(Renderer), typeof(bike2scrpt));
+			Add("bike3name", typeof(Renderer), typeof(bike3script));
 			Add("lock", typeof(Image), typeof(menubikelock));
 			Add("details", typeof(Image), typeof(menudetailsmove));
 			Add("leftbutton", typeof(Image), typeof(menusidebtn1));

@@ -212,12 +212,12 @@ public class Car2Script : MonoBehaviour {
 
  		if(_Road11Movement.kilometers > 6000)
 		{
-			addspeed = 0.18f;
+			addspeed = 0.16f;
 		}
 
         if(_Road11Movement.kilometers > 10000)
 		{
-			addspeed = 0.16f;
+			addspeed = 0.18f;
 		}
 
 

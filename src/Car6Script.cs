@@ -227,7 +227,7 @@ public class Car6Script : MonoBehaviour {
 
        if(_Road11Movement.kilometers > 20000)
 		{
-			addspeed = 0.02f;
+			addspeed = 0.20f;
 		}
 		
 	}

@@ -95,7 +95,7 @@ public class GameTimer : MonoBehaviour
 			targetachive1 = 1;
 			bikedown = true;
 		}
-		if (target == false && _bestlap.score > 10 && gametimerhour < 0 && targetachive == 1) {
+		if (target == false && _bestlap.score >= 10 && gametimerhour < 0 && targetachive == 1) {
 			target = true;
 			targetachive = 2;
 			targetachive1 = 2;
@@ -133,7 +133,7 @@ public class GameTimer : MonoBehaviour
 			targetachive1 = 1;
 			bikedown = true;
 		}
-		if (target == false && _bestlap.score > 20 && gametimerhour < 0 && targetachive == 2) {
+		if (target == false && _bestlap.score >= 20 && gametimerhour < 0 && targetachive == 2) {
 			target = true;
 			targetachive = 3;
 			targetachive1 = 2;

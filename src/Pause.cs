@@ -19,10 +19,12 @@ public class Pause : MonoBehaviour {
 						_Road11Movement.speed = 0.0f;
 						_Car1Script.speeddiff = 0.0f;
 						valy = valy - 1;
-						// Once the panel has arrived this runs every frame, so the interstitial
-						// call repeats while paused.
+						// At rest the panel steps to 1.22 and back each frame, so the interstitial
+						// is shown only on the frame the panel arrives.
 						if (valy <= 2.22f) {
-							addscript.Instance.ShowInterstitial();
+							if (valy > 1.22f) {
+								addscript.Instance.ShowInterstitial();
+							}
 								valy = 2.22f;
 						}
 						transform.position = new Vector3 (-0.0f,valy,-192.5f);

@@ -26,8 +26,7 @@ public class Targetdisplay : MonoBehaviour {
 			}
 			this.transform.position = new Vector3(-0.0f,valy,-192.5f);
 		}
-		// Tests only target, so with target1 alone set both blocks run in the same frame.
-		if(_GameTimer.target == false){
+		if(_GameTimer.target == false && _GameTimer.target1 == false){
 			valy = valy+1f;
 			if(valy >= 20f){
 				valy = 20f;

@@ -10,17 +10,17 @@ public class bike1scrpt : MonoBehaviour {
 
 
 	/// <summary>
-	/// Shown only for bikenumber 1; other values leave the active state as it was.
+	/// Shown only for bikenumber 1; other values leave it shown or hidden as it was.
 	/// </summary>
 	void Update () {
 		if(BikeSelection.bikenumber == 1f){
-			gameObject.active = true;
+			renderer.enabled = true;
 		}
 		if(BikeSelection.bikenumber == 0f){
-			gameObject.active = false;
+			renderer.enabled = false;
 		}
 		if(BikeSelection.bikenumber == -1f){
-			gameObject.active = false;
+			renderer.enabled = false;
 		}
 	}
 }

@@ -26,6 +26,10 @@ public class pathchange : MonoBehaviour {
 		counter = counter + 1;
 		// Frame count picks the texture stage; later checks overwrite earlier ones, so the highest
 		// passed threshold wins.
+		if(counter > 0)
+		{
+			pathnumber = 1;
+		}
 		if(counter > 1500)
 		{
 			pathnumber = 2;

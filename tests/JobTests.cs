@@ -34,6 +34,7 @@ public class JobTests : GameTest {
 		Frames(15);
 		Assert.Equal(1f, BikeSelection.bikenumber);
 		Assert.Equal(new[] { 0f, -150, -150 }, new[] { At("bike1").y, At("bike2").y, At("bike3").y });
+		Assert.Contains("bike1name at (0, 0, 0) rotation (0, 0, 0) material none\nbike2name at (0, 0, 0) rotation (0, 0, 0) hidden", PlayerLoop.View());
 		Assert.Equal("menudetailsmove.img2", Get<Image>("details").sprite.name);
 		Frames(1);
 		Assert.Equal("menudetailsmove.img1", Get<Image>("details").sprite.name);
@@ -194,7 +195,7 @@ public class JobTests : GameTest {
 	}
 
 	[Fact]
-	public void TimeRunningOutAboveTheTargetMovesToLevelTwo () {
+	public void TimeRunningOutAtTheTargetMovesToLevelTwo () {
 		Load("play");
 		Frames(2);
 		var timer = Get<GameTimer>("timer");
@@ -203,11 +204,14 @@ public class JobTests : GameTest {
 		Frames(1);
 		Assert.Equal("3:60:58", Get<Text>("timer").text);
 
-		Get<Road11Movement>("road1").kilometers = 10.5f * 2100;
+		Get<Road11Movement>("road1").kilometers = 10f * 2100;
 		timer.gametimerhour = 0;
 		timer.gametimerminute = 1;
 		timer.gametimersecond = 2;
-		Frames(4);
+		Frames(2);
+		// The score that the timer reads when the time has run out is exactly the target.
+		Get<KilometerScore>("score").score = 10f;
+		Frames(1);
 		Assert.Equal(2, GameTimer.targetachive);
 		Frames(180);
 		Assert.Equal(2, PlayerPrefs.GetInt("targetachive"));
@@ -217,6 +221,9 @@ public class JobTests : GameTest {
 		Frames(2);
 		Assert.False(timer.target);
 		Assert.True(ButtonScript.playing);
+		timer.target1 = true;
+		Frames(18);
+		Assert.Equal(2.5f, At("targetpanel").y);
 	}
 
 	[Fact]

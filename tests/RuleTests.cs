@@ -36,6 +36,9 @@ public class RuleTests : GameTest {
 		Frames(250);
 		Assert.True(ButtonScript.playing);
 		Assert.Equal(1.6f + 0.24f + 0.2f, road.speed, 4);
+		road.kilometers = 20001;
+		Frames(4);
+		Assert.Equal(1.5f + 0.2f, Get<Car6Script>("car6").speed, 4);
 
 		ButtonScript.playing = false;
 		Frames(1);

@@ -120,7 +120,7 @@ namespace UnityEngine {
 					view.Append(c switch {
 						Text t => " text \"" + t.text + "\"" + (t.alpha != 1 ? " alpha " + Show(t.alpha) : ""),
 						Image i => " sprite " + (i.sprite?.name ?? "none") + " alpha " + Show(i.alpha),
-						Renderer r => " material " + (r.sharedMaterial?.name ?? "none"),
+						Renderer r => (r.enabled ? "" : " hidden") + " material " + (r.sharedMaterial?.name ?? "none"),
 						AudioSource a => " audio " + (a.enabled ? "on" : "off") + " volume " + Show(a.volume) + " pitch " + Show(a.pitch),
 						ParticleSystem p => " emission " + (p.enableEmission ? "on" : "off"),
 						_ => ""
