@@ -20,16 +20,13 @@ public class bikecolorchange1 : MonoBehaviour {
 		// Applies the colour picked in color1 to the shared material, so every renderer using that
 		// material changes.
 		if (color1.buttonselected == 1) {
-			Material exx1 = material11;
-			renderer.sharedMaterial = exx1;
+			renderer.sharedMaterial = material11;
 				}
 		if (color1.buttonselected == 2) {
-			Material exx2 = material21;
-			renderer.sharedMaterial = exx2;
+			renderer.sharedMaterial = material21;
 				}
 		if (color1.buttonselected == 3) {
-			Material exx3 = material31;
-			renderer.sharedMaterial = exx3;
+			renderer.sharedMaterial = material31;
 				}
 
 	}

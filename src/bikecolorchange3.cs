@@ -20,17 +20,14 @@ public class bikecolorchange3 : MonoBehaviour {
 		// selected.
 		if (color1.buttonselected == 1) {
 			addscript.Instance.ShowInterstitial();
-			Material exx11 = material13;
-			renderer.sharedMaterial = exx11;
+			renderer.sharedMaterial = material13;
 		}
 		if (color1.buttonselected == 2) {
-			Material exx21 = material23;
-			renderer.sharedMaterial = exx21;
+			renderer.sharedMaterial = material23;
 		}
 		if (color1.buttonselected == 3) {
 			addscript.Instance.ShowInterstitial();
-			Material exx31 = material33;
-			renderer.sharedMaterial = exx31;
+			renderer.sharedMaterial = material33;
 		}
 	}
 }

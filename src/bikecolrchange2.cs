@@ -17,18 +17,15 @@ public class bikecolrchange2 : MonoBehaviour {
 	void Update () {
 
 		if (color1.buttonselected == 1) {
-				Material exx1 = material12;
-				renderer.sharedMaterial = exx1;
+				renderer.sharedMaterial = material12;
 		}
 		// Choice 2 calls for an interstitial on every frame while it stays selected.
 		if (color1.buttonselected == 2) {
 				addscript.Instance.ShowInterstitial();
-				Material exx2 = material22;
-				renderer.sharedMaterial = exx2;
+				renderer.sharedMaterial = material22;
 		}
 		if (color1.buttonselected == 3) {
-				Material exx3 = material32;
-				renderer.sharedMaterial = exx3;
+				renderer.sharedMaterial = material32;
 		}
 	}
 }

@@ -15,18 +15,15 @@ public class btn1material : MonoBehaviour {
 	/// </summary>
 	void Update () {
 		if(BikeSelection.bikenumber == -1f){
-			Material tempMaterial = material1;
-			renderer.sharedMaterial=tempMaterial;
+			renderer.sharedMaterial=material1;
 
 		}
 		if(BikeSelection.bikenumber == 0f){
-			Material tempMaterial = material2;
-			renderer.sharedMaterial = tempMaterial;
+			renderer.sharedMaterial = material2;
 			
 		}
 		if(BikeSelection.bikenumber == 1f){
-			Material tempMaterial = material3;
-			renderer.sharedMaterial = tempMaterial;
+			renderer.sharedMaterial = material3;
 		}
 	}
 }

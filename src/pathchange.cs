@@ -80,22 +80,18 @@ public class pathchange : MonoBehaviour {
 	//functions to set the textures
 	public void path1()
 	{
-		Material Main = material1;
-        renderer.sharedMaterial = Main;
+        renderer.sharedMaterial = material1;
 	}
 	public void path2()
 	{
-		Material Main = material2;
-        renderer.sharedMaterial = Main;
+        renderer.sharedMaterial = material2;
 	}
 	public void path3()
 	{
-		Material Main = material3;
-        renderer.sharedMaterial = Main;
+        renderer.sharedMaterial = material3;
 	}
 	public void path4()
 	{
-		Material Main = material4;
-        renderer.sharedMaterial = Main;
+        renderer.sharedMaterial = material4;
 	}
 }

@@ -16,13 +16,11 @@ public class popupmaterial : MonoBehaviour {
 		// resets it.
 		if(_PlayerControl.tilt >= 4.5f || _PlayerControl.tilt <= -4.5f){
 			counter = counter+1;
-			Material tempMaterial1 = material1;
-			renderer.sharedMaterial=tempMaterial1;
+			renderer.sharedMaterial=material1;
 		}
 		else{
 			counter = 0;
-			Material tempMaterial2 = material2;
-			renderer.sharedMaterial = tempMaterial2;
+			renderer.sharedMaterial = material2;
 		}
 		// Counted in frames, not time: 61 frames is about one second at 60 fps.
 		if(counter > 60){
