@@ -143,20 +143,20 @@ public class Car1Script : MonoBehaviour {
 
 				// Raycasts ahead and behind slow the car slightly or speed it up slightly when
 				// another object is close, so cars do not overlap.
-				Vector3 fwd = transform.TransformDirection(Vector3.forward);
-		if (Physics.Raycast(transform.position,fwd, 5.5f)) {
+				Vector3 forward = transform.TransformDirection(Vector3.forward);
+		if (Physics.Raycast(transform.position,forward, 5.5f)) {
 						speeddiff = 0.002f;
 				}
 		
-		  Debug.DrawRay (transform.position, fwd * 5.5f, Color.green);
+		  Debug.DrawRay (transform.position, forward * 5.5f, Color.green);
 
 
-		Vector3 fwd1 = transform.TransformDirection(Vector3.back);
-		if (Physics.Raycast(transform.position,fwd1, 5)) {
+		Vector3 backward = transform.TransformDirection(Vector3.back);
+		if (Physics.Raycast(transform.position,backward, 5)) {
 				speeddiff = -0.002f;
 				}
 		
-		Debug.DrawRay (transform.position, fwd1 * 5, Color.red);
+		Debug.DrawRay (transform.position, backward * 5, Color.red);
 
 		if (valy >= -90 && carhit == true) {
 						valy = -250;
