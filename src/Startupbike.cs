@@ -19,7 +19,7 @@ public class Startupbike : MonoBehaviour {
 		if (couner <= -2) {
 						couner = -2;
 				}
-		couner1 = couner1 + -0.45f;
+		couner1 = couner1 - 0.45f;
 		if (couner1 <= -20) {
 						couner1 = -20;
 				}

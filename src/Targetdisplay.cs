@@ -8,7 +8,7 @@ public class Targetdisplay : MonoBehaviour {
 	public float valy;
 	
 	void Start () {
-		valy = 2.500000f;
+		valy = 2.5f;
 	}
 	
 	
